@@ -302,6 +302,7 @@ namespace MSVidCtlLib
         public virtual extern void OnEventNotify(int lEventCode, [ComAliasName("MSVidCtlLib.LONG_PTR")] int lEventParm1, [ComAliasName("MSVidCtlLib.LONG_PTR")] int lEventParm2);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Decompose();
+        public virtual extern event IMSVidDeviceEvent_StateChangeEventHandler StateChange;
     }
 
     [ClassInterface((short) 0), Guid("C5702CCD-9B79-11D3-B654-00C04F79498E"), ComImport, TypeLibType((short) 2)]
@@ -372,5 +373,62 @@ namespace MSVidCtlLib
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x90)]
         public virtual extern bool IsEqualDevice([MarshalAs(UnmanagedType.Interface), In] IMSVidDevice Device);
+    }
+
+    /// <summary>
+    /// Created by the runtime with the event source when a handler is first added through
+    /// IMSVidDeviceEvent_Event. Each handler gets its own sink helper, advised on the source's
+    /// IMSVidDeviceEvent connection point and unadvised when that handler is removed.
+    /// </summary>
+    internal sealed class IMSVidDeviceEvent_EventProvider : IMSVidDeviceEvent_Event
+    {
+        private readonly System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        private readonly System.Collections.Generic.List<IMSVidDeviceEvent_SinkHelper> m_aEventSinkHelpers = new System.Collections.Generic.List<IMSVidDeviceEvent_SinkHelper>();
+
+        public IMSVidDeviceEvent_EventProvider(object pSource)
+        {
+            Guid iid = typeof(IMSVidDeviceEvent).GUID;
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) pSource).FindConnectionPoint(ref iid, out m_ConnectionPoint);
+        }
+
+        public event IMSVidDeviceEvent_StateChangeEventHandler StateChange
+        {
+            add
+            {
+                IMSVidDeviceEvent_SinkHelper helper = new IMSVidDeviceEvent_SinkHelper(value);
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                m_aEventSinkHelpers.Add(helper);
+            }
+            remove
+            {
+                IMSVidDeviceEvent_SinkHelper helper = m_aEventSinkHelpers.Find(h => h.m_StateChangeDelegate == value);
+                if (helper == null)
+                {
+                    return;
+                }
+                m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                m_aEventSinkHelpers.Remove(helper);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The object the event source calls back: it passes each StateChange on to one delegate.
+    /// </summary>
+    [ClassInterface((short) 0)]
+    internal sealed class IMSVidDeviceEvent_SinkHelper : IMSVidDeviceEvent
+    {
+        public int m_dwCookie;
+        public readonly IMSVidDeviceEvent_StateChangeEventHandler m_StateChangeDelegate;
+
+        public IMSVidDeviceEvent_SinkHelper(IMSVidDeviceEvent_StateChangeEventHandler handler)
+        {
+            m_StateChangeDelegate = handler;
+        }
+
+        public void StateChange(IMSVidDevice lpd, int oldState, int newState)
+        {
+            m_StateChangeDelegate(lpd, oldState, newState);
+        }
     }
 }

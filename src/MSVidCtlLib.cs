@@ -487,4 +487,280 @@ namespace MSVidCtlLib
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         void GetFocus();
     }
+    [Guid("58CB933B-BB80-48F2-9CD0-0299F5B120D1")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface IEnumFilters
+    {
+    }
+    [Guid("4514713C-3286-473D-9352-3252332F8451")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface IEnumMSVidGraphSegment
+    {
+    }
+    [Guid("A2191058-770E-4683-9B63-7A11C251EF21")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface IGraphBuilder
+    {
+    }
+    /// <summary>
+    /// Segment that joins an upstream and a downstream segment; the inherited segment members are
+    /// redeclared first so that Compose, Up and Down follow them in the vtable.
+    /// </summary>
+    [Guid("17F06233-81DF-4A99-AE69-9BC00474C1DA")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface IMSVidCompositionSegment : IMSVidGraphSegment
+    {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        new void GetClassID(out Guid pClassID);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        new void EnumFilters([MarshalAs(UnmanagedType.Interface)] out IEnumFilters pNewEnum);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        new void Build();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        new void PostBuild();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        new void PreRun();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        new void PostRun();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        new void PreStop();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        new void PostStop();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        new void OnEventNotify(int lEventCode, [ComAliasName("MSVidCtlLib.LONG_PTR")] int lEventParm1, [ComAliasName("MSVidCtlLib.LONG_PTR")] int lEventParm2);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        new void Decompose();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void Compose([In][MarshalAs(UnmanagedType.Interface)] IMSVidGraphSegment upstream, [In][MarshalAs(UnmanagedType.Interface)] IMSVidGraphSegment downstream);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void Up([MarshalAs(UnmanagedType.Interface)] out IMSVidGraphSegment upstream);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void Down([MarshalAs(UnmanagedType.Interface)] out IMSVidGraphSegment downstream);
+    }
+    [Guid("17F06233-81DF-4A99-AE69-9BC00474C1DA")]
+    [CoClass(typeof(MSVidFilePlaybackToAudioRendererClass))]
+    [ComImport]
+    public interface MSVidFilePlaybackToAudioRenderer : IMSVidCompositionSegment
+    {
+    }
+    [Guid("17F06233-81DF-4A99-AE69-9BC00474C1DA")]
+    [CoClass(typeof(MSVidFilePlaybackToVideoRendererClass))]
+    [ComImport]
+    public interface MSVidFilePlaybackToVideoRenderer : IMSVidCompositionSegment
+    {
+    }
+    [Guid("17F06233-81DF-4A99-AE69-9BC00474C1DA")]
+    [CoClass(typeof(MSVidGenericCompositeClass))]
+    [ComImport]
+    public interface MSVidGenericComposite : IMSVidCompositionSegment
+    {
+    }
+    [Guid("17F06233-81DF-4A99-AE69-9BC00474C1DA")]
+    [CoClass(typeof(MSVidMPEG2DecoderToClosedCaptioningClass))]
+    [ComImport]
+    public interface MSVidMPEG2DecoderToClosedCaptioning : IMSVidCompositionSegment
+    {
+    }
+    /// <summary>
+    /// Managed view of the IMSVidDeviceEvent source: adding a StateChange handler advises a sink on
+    /// the source object's connection point through the provider named below.
+    /// </summary>
+    [ComEventInterface(typeof(IMSVidDeviceEvent), typeof(IMSVidDeviceEvent_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface IMSVidDeviceEvent_Event
+    {
+        event IMSVidDeviceEvent_StateChangeEventHandler StateChange;
+    }
+    [Guid("6B5A28F3-47F1-4092-B168-60CABEC08F1C")]
+    [CoClass(typeof(MSVidGenericSinkClass))]
+    [ComImport]
+    public interface MSVidGenericSink : IMSVidGenericSink2
+    {
+    }
+    [DefaultMember("Name")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [Guid("7B1EBBAA-BF02-4DC8-8D0B-DD1D8CEABD89")]
+    [ComImport]
+    public interface IMSVidInputDevice : IMSVidDevice
+    {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(144)]
+        new bool IsEqualDevice([In][MarshalAs(UnmanagedType.Interface)] IMSVidDevice Device);
+        /// <summary>
+        /// The source is a VARIANT by reference; IsViewable tells whether View will take it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(21)]
+        bool IsViewable([In][MarshalAs(UnmanagedType.Struct)] ref object v);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(22)]
+        void View([In][MarshalAs(UnmanagedType.Struct)] ref object v);
+    }
+    [Guid("7B1EBBAA-BF02-4DC8-8D0B-DD1D8CEABD89")]
+    [CoClass(typeof(MSVidInputDeviceClass))]
+    [ComImport]
+    public interface MSVidInputDevice : IMSVidInputDevice
+    {
+    }
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [Guid("431053C2-4CC2-40ED-BC4B-9F0F50AB3F38")]
+    [ComImport]
+    public interface IMSVidInputDevices : IEnumerable
+    {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
+        [DispId(-4)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        new IEnumerator GetEnumerator();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(-553)]
+        void Add([In][MarshalAs(UnmanagedType.Interface)] MSVidInputDevice pDB);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(-555)]
+        void Remove([In][MarshalAs(UnmanagedType.Struct)] object v);
+    }
+    [Guid("431053C2-4CC2-40ED-BC4B-9F0F50AB3F38")]
+    [CoClass(typeof(MSVidInputDevicesClass))]
+    [ComImport]
+    public interface MSVidInputDevices : IMSVidInputDevices
+    {
+    }
+    [DefaultMember("Name")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [Guid("0F375C0E-9192-40A7-9093-3B83B68EBF9F")]
+    [ComImport]
+    public interface IMSVidOutputDevice : IMSVidDevice
+    {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(144)]
+        new bool IsEqualDevice([In][MarshalAs(UnmanagedType.Interface)] IMSVidDevice Device);
+    }
+    [Guid("0F375C0E-9192-40A7-9093-3B83B68EBF9F")]
+    [CoClass(typeof(MSVidOutputClass))]
+    [ComImport]
+    public interface MSVidOutput : IMSVidOutputDevice
+    {
+    }
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable)]
+    [Guid("BB6382EB-40F3-4F6B-B040-2E4C36B6D657")]
+    [ComImport]
+    public interface IMSVidOutputDeviceEvent : IMSVidDeviceEvent
+    {
+    }
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [Guid("F62BD62E-3312-45CB-9AEC-9F9E9CB935FE")]
+    [ComImport]
+    public interface IMSVidOutputDevices : IEnumerable
+    {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
+        [DispId(-4)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        new IEnumerator GetEnumerator();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(-553)]
+        void Add([In][MarshalAs(UnmanagedType.Interface)] IMSVidOutputDevice pDB);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(-555)]
+        void Remove([In][MarshalAs(UnmanagedType.Struct)] object v);
+    }
+    [Guid("F62BD62E-3312-45CB-9AEC-9F9E9CB935FE")]
+    [CoClass(typeof(MSVidOutputDevicesClass))]
+    [ComImport]
+    public interface MSVidOutputDevices : IMSVidOutputDevices
+    {
+    }
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [Guid("D993F8C9-37C9-4E1F-8A62-EE0AB352F95C")]
+    [ComImport]
+    public interface IMSVidPlayback : IMSVidInputDevice
+    {
+    }
+    [Guid("D993F8C9-37C9-4E1F-8A62-EE0AB352F95C")]
+    [ComImport]
+    public interface MSVidVideoPlaybackDevice : IMSVidPlayback
+    {
+    }
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable)]
+    [Guid("CDCD48A5-8A00-4C75-9A1D-9AC742CFA951")]
+    [ComImport]
+    public interface IMSVidPlaybackEvent : IMSVidDeviceEvent
+    {
+    }
+    /// <summary>
+    /// The window handle is read as a native-sized integer and written as a _RemotableHandle, as
+    /// MSVidRectClass shows, so both directions are raw get_ and set_ methods.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [Guid("417F7A4B-8CB9-4E00-8048-A93B18E468A4")]
+    [ComConversionLoss]
+    [ComImport]
+    public interface IMSVidRect
+    {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [return: ComAliasName("MSVidCtlLib.wireHWND")]
+        nint get_HWnd();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void set_HWnd([In][ComAliasName("MSVidCtlLib.wireHWND")] ref _RemotableHandle HWndVal);
+    }
+    [Guid("417F7A4B-8CB9-4E00-8048-A93B18E468A4")]
+    [CoClass(typeof(MSVidRectClass))]
+    [ComImport]
+    public interface MSVidRect : IMSVidRect
+    {
+    }
+    /// <summary>
+    /// Bit flags for the streams a sink takes.
+    /// </summary>
+    public enum MSVidSinkStreams
+    {
+        MSVidSink_Video = 1,
+        MSVidSink_Audio = 2,
+        MSVidSink_Other = 4
+    }
+    [DefaultMember("Name")]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [Guid("43273696-5975-45D2-BB8A-30245EB5DF40")]
+    [ComImport]
+    public interface IMSVidVideoRenderer : IMSVidOutputDevice
+    {
+    }
+    [Guid("37B03547-A4C8-11D2-B634-00C04F79498E")]
+    [ComImport]
+    public interface MSVidFeature : IMSVidFeature
+    {
+    }
+    [Guid("0000010C-0000-0000-C000-000000000046")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface IPersist
+    {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void GetClassID(out Guid pClassID);
+    }
+    [Guid("95B9B691-69B3-4CE9-978F-55962BE805C5")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport]
+    public interface IVMRMixerBitmap
+    {
+    }
+    /// <summary>
+    /// A window handle as it crosses a COM call: the marshalling context, then the handle itself for
+    /// an in-process call.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct _RemotableHandle
+    {
+        public int fContext;
+        public int hInproc;
+    }
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct _VMRALPHABITMAP
+    {
+    }
 }
