@@ -1,5 +1,6 @@
 // Runs each job of the library once against the stand-in server in stubs/ and prints the results.
 using System;
+using System.Runtime.InteropServices;
 using MSVidCtlLib;
 using MSVidCtlServer;
 
@@ -58,6 +59,12 @@ class Program
         Console.WriteLine($"generic sink: Name = {sinkDevice.Name}, SinkStreams = {sinkDevice.SinkStreams}, Power = {sinkDevice.Power}, Status = {sinkDevice.Status}");
         Console.WriteLine($"generic sink: ClassID = {sinkDevice.ClassID} ({sinkDevice._ClassID}), Category = {sinkDevice.Category} ({sinkDevice._Category}), IsEqualDevice(itself) = {sink.IsEqualDevice(sink)}");
 
+        // The runtime's part of sink.StateChange += ..., which Mono does not route to the provider.
+        ComEventInterfaceAttribute eventInterface = (ComEventInterfaceAttribute) Attribute.GetCustomAttribute(typeof(IMSVidDeviceEvent_Event), typeof(ComEventInterfaceAttribute));
+        IMSVidDeviceEvent_Event sinkEvents = (IMSVidDeviceEvent_Event) Activator.CreateInstance(eventInterface.EventProvider, sink);
+        IMSVidDeviceEvent_StateChangeEventHandler onStateChange = (lpd, oldState, newState) => Console.WriteLine($"generic sink: StateChange {oldState} -> {newState}");
+        sinkEvents.StateChange += onStateChange;
+
         MSVidFilePlaybackToVideoRendererClass playback = new MSVidFilePlaybackToVideoRendererClass();
         MSVidGenericCompositeClass composite = new MSVidGenericCompositeClass();
         composite.Compose(playback, sink);
@@ -79,6 +86,7 @@ class Program
             segment.PostStop();
         }
         Console.WriteLine($"composite and sink built, run and stopped; sink Status = {sinkDevice.Status}");
+        sinkEvents.StateChange -= onStateChange;
         sink.ResetFilterList();
         composite.Decompose();
         composite.Up(out up);

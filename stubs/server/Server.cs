@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
 using MSVidCtlLib;
 
 namespace MSVidCtlServer
@@ -164,18 +165,66 @@ namespace MSVidCtlServer
         public override void Decompose() => upstream = downstream = null;
     }
 
-    public class GenericSink : Segment, MSVidGenericSink, IMSVidGraphSegment
+    /// <summary>The sink's one connection point: the IMSVidDeviceEvent sinks advised on it.</summary>
+    public class DeviceEventConnectionPoint : IConnectionPoint
+    {
+        private readonly IConnectionPointContainer container;
+        private readonly Dictionary<int, IMSVidDeviceEvent> sinks = new Dictionary<int, IMSVidDeviceEvent>();
+        private int lastCookie;
+
+        public DeviceEventConnectionPoint(IConnectionPointContainer container)
+        {
+            this.container = container;
+        }
+
+        public void GetConnectionInterface(out Guid pIID) => pIID = typeof(IMSVidDeviceEvent).GUID;
+
+        public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC) => ppCPC = container;
+
+        public void Advise(object pUnkSink, out int pdwCookie)
+        {
+            pdwCookie = ++lastCookie;
+            sinks.Add(pdwCookie, (IMSVidDeviceEvent) pUnkSink);
+        }
+
+        public void Unadvise(int dwCookie) => sinks.Remove(dwCookie);
+
+        public void EnumConnections(out IEnumConnections ppEnum) => throw new NotImplementedException();
+
+        public void StateChange(IMSVidDevice lpd, int oldState, int newState)
+        {
+            foreach (IMSVidDeviceEvent sink in new List<IMSVidDeviceEvent>(sinks.Values))
+                sink.StateChange(lpd, oldState, newState);
+        }
+    }
+
+    /// <summary>Raises StateChange on its advised sinks whenever its Status changes.</summary>
+    public class GenericSink : Segment, MSVidGenericSink, IMSVidGraphSegment, IConnectionPointContainer
     {
         public const int Built = 1, Running = 2, Stopped = 3;
         public static readonly Guid SinkCategory = new Guid("4CDC8A54-DC56-4BC3-83E3-874148A68158");
         private readonly List<string> filters = new List<string>();
 
+        private readonly DeviceEventConnectionPoint deviceEvents;
+        private int status;
+
         public GenericSink(Guid clsid) : base(clsid)
         {
+            deviceEvents = new DeviceEventConnectionPoint(this);
         }
 
         public string Name { get; private set; }
-        public int Status { get; private set; }
+        public int Status
+        {
+            get => status;
+            private set
+            {
+                int oldStatus = status;
+                status = value;
+                if (oldStatus != value)
+                    deviceEvents.StateChange(this, oldStatus, value);
+            }
+        }
         public bool Power { get; set; }
         public MSVidSinkStreams SinkStreams { get; set; }
         public string Category => SinkCategory.ToString("B").ToUpperInvariant();
@@ -194,5 +243,14 @@ namespace MSVidCtlServer
         public override void Build() => Status = Built;
         public override void PostRun() => Status = Running;
         public override void PostStop() => Status = Stopped;
+
+        public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) => throw new NotImplementedException();
+
+        public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
+        {
+            if (riid != typeof(IMSVidDeviceEvent).GUID)
+                throw new COMException("no connection point for " + riid, unchecked((int) 0x80040200)); // CONNECT_E_NOCONNECTION
+            ppCP = deviceEvents;
+        }
     }
 }
