@@ -115,7 +115,7 @@ namespace MSVidCtlServer
         public void set_HWnd(ref _RemotableHandle HWndVal) => hwnd = HWndVal.hInproc;
     }
 
-    /// <summary>A segment with no filters of its own to list.</summary>
+    /// <summary>What EnumFilters hands out: the stand-in segments hold no filter objects to list.</summary>
     public class FilterEnum : IEnumFilters
     {
     }
@@ -201,10 +201,9 @@ namespace MSVidCtlServer
     /// <summary>Raises StateChange on its advised sinks whenever its Status changes.</summary>
     public class GenericSink : Segment, MSVidGenericSink, IMSVidGraphSegment, IConnectionPointContainer
     {
-        public const int Built = 1, Running = 2, Stopped = 3;
-        public static readonly Guid SinkCategory = new Guid("4CDC8A54-DC56-4BC3-83E3-874148A68158");
+        private const int Built = 1, Running = 2, Stopped = 3;
+        private static readonly Guid SinkCategory = new Guid("4CDC8A54-DC56-4BC3-83E3-874148A68158");
         private readonly List<string> filters = new List<string>();
-
         private readonly DeviceEventConnectionPoint deviceEvents;
         private int status;
 
