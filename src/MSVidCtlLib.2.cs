@@ -6,10 +6,10 @@ namespace MSVidCtlLib
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// DefaultMember makes Name the default property for late-bound callers; TypeLibType 0x210
-    /// marks the coclass as dual and dispatchable.
+    /// DefaultMember makes Name the default property for late-bound callers; TypeLibType marks
+    /// the coclass as hidden and restricted.
     /// </summary>
-    [DefaultMember("Name"), Guid("AC1972F2-138A-4CA3-90DA-AE51112EDA28"), TypeLibType((short) 0x210), ClassInterface((short) 0), ComImport]
+    [DefaultMember("Name"), Guid("AC1972F2-138A-4CA3-90DA-AE51112EDA28"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FRestricted), ClassInterface(ClassInterfaceType.None), ComImport]
     public class MSVidInputDeviceClass : IMSVidInputDevice, MSVidInputDevice
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x90)]
@@ -28,14 +28,14 @@ namespace MSVidCtlLib
     /// Enumerable through the IEnumerable this class implements; Add and Remove change the native
     /// device list directly.
     /// </summary>
-    [TypeLibType((short) 2), ClassInterface((short) 0), Guid("C5702CCC-9B79-11D3-B654-00C04F79498E"), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("C5702CCC-9B79-11D3-B654-00C04F79498E"), ComImport]
     public class MSVidInputDevicesClass : IMSVidInputDevices, MSVidInputDevices, System.Collections.IEnumerable
     {
         /// <summary>
         /// DispId -4 is the COM enumeration slot; the custom marshaler wraps the native
         /// IEnumVARIANT so a foreach over this collection works.
         /// </summary>
-        [DispId(-4), TypeLibFunc((short) 0x41), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
         /// <summary>
@@ -56,7 +56,7 @@ namespace MSVidCtlLib
     /// ComConversionLoss means part of the native interface could not be expressed in managed
     /// signatures, which is why HWnd is reached through raw get_ and set_ methods.
     /// </summary>
-    [ClassInterface((short) 0), ComConversionLoss, Guid("CB4276E6-7D5F-4CF1-9727-629C5E6DB6AE"), TypeLibType((short) 0x212), ComImport]
+    [ClassInterface(ClassInterfaceType.None), ComConversionLoss, Guid("CB4276E6-7D5F-4CF1-9727-629C5E6DB6AE"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FRestricted), ComImport]
     public class MSVidRectClass : IMSVidRect, MSVidRect
     {
         /// <summary>
@@ -74,7 +74,7 @@ namespace MSVidCtlLib
     /// A composition segment that links file playback to an audio renderer. It shares the lifecycle
     /// and composition members of the other composites.
     /// </summary>
-    [ComImport, Guid("CC23F537-18D4-4ECE-93BD-207A84726979"), ClassInterface((short) 0), TypeLibType((short) 2)]
+    [ComImport, Guid("CC23F537-18D4-4ECE-93BD-207A84726979"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class MSVidFilePlaybackToAudioRendererClass : IMSVidCompositionSegment, MSVidFilePlaybackToAudioRenderer
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -121,7 +121,7 @@ namespace MSVidCtlLib
     /// The video renderer counterpart of the audio playback composite, with the same members and
     /// call order.
     /// </summary>
-    [TypeLibType((short) 2), ClassInterface((short) 0), Guid("B401C5EB-8457-427F-84EA-A4D2363364B0"), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("B401C5EB-8457-427F-84EA-A4D2363364B0"), ComImport]
     public class MSVidFilePlaybackToVideoRendererClass : IMSVidCompositionSegment, MSVidFilePlaybackToVideoRenderer
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -156,7 +156,7 @@ namespace MSVidCtlLib
     /// A generic composite: which segments it joins is fixed only by the arguments passed to
     /// Compose.
     /// </summary>
-    [ClassInterface((short) 0), TypeLibType((short) 2), ComImport, Guid("2764BCE5-CC39-11D2-B639-00C04F79498E")]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport, Guid("2764BCE5-CC39-11D2-B639-00C04F79498E")]
     public class MSVidGenericCompositeClass : IMSVidCompositionSegment, MSVidGenericComposite
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -192,7 +192,7 @@ namespace MSVidCtlLib
     /// IMSVidDeviceEvent_Event. DefaultMember makes Name the default property for late-bound
     /// callers.
     /// </summary>
-    [ComImport, Guid("4A5869CF-929D-4040-AE03-FCAFC5B9CD42"), ComSourceInterfaces("MSVidCtlLib.IMSVidDeviceEvent\0\0"), TypeLibType((short) 2), ClassInterface((short) 0), DefaultMember("Name")]
+    [ComImport, Guid("4A5869CF-929D-4040-AE03-FCAFC5B9CD42"), ComSourceInterfaces("MSVidCtlLib.IMSVidDeviceEvent\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), DefaultMember("Name")]
     public class MSVidGenericSinkClass : IMSVidGenericSink2, MSVidGenericSink, IMSVidDeviceEvent_Event, IMSVidGenericSink, IMSVidGraphSegment
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -247,12 +247,12 @@ namespace MSVidCtlLib
             get;
         }
         /// <summary>
-        /// TypeLibFunc 0x41 marks this getter as restricted and hidden, so it is left out of script
+        /// TypeLibFunc marks this getter as restricted and hidden, so it is left out of script
         /// and late-bound views; the BStr Category is the visible form of the same value.
         /// </summary>
         extern Guid IMSVidGenericSink._Category
         {
-            [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x41)]
+            [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
             get;
         }
         /// <summary>
@@ -261,7 +261,7 @@ namespace MSVidCtlLib
         /// </summary>
         extern Guid IMSVidGenericSink._ClassID
         {
-            [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x41)]
+            [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
             get;
         }
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -305,14 +305,14 @@ namespace MSVidCtlLib
         public virtual extern event IMSVidDeviceEvent_StateChangeEventHandler StateChange;
     }
 
-    [ClassInterface((short) 0), Guid("C5702CCD-9B79-11D3-B654-00C04F79498E"), ComImport, TypeLibType((short) 2)]
+    [ClassInterface(ClassInterfaceType.None), Guid("C5702CCD-9B79-11D3-B654-00C04F79498E"), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class MSVidOutputDevicesClass : IMSVidOutputDevices, MSVidOutputDevices, System.Collections.IEnumerable
     {
         /// <summary>
         /// Same enumeration contract as the input device list: DispId -4 plus the enumerator
         /// marshaler makes foreach work over output devices.
         /// </summary>
-        [DispId(-4), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x41)]
+        [DispId(-4), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
         /// <summary>
@@ -333,7 +333,7 @@ namespace MSVidCtlLib
     /// A composite that connects MPEG-2 decoder output to closed-caption decoding, with the same
     /// segment lifecycle as the other composites.
     /// </summary>
-    [TypeLibType((short) 2), ClassInterface((short) 0), Guid("6AD28EE1-5002-4E71-AAF7-BD077907B1A4"), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("6AD28EE1-5002-4E71-AAF7-BD077907B1A4"), ComImport]
     public class MSVidMPEG2DecoderToClosedCaptioningClass : IMSVidCompositionSegment, MSVidMPEG2DecoderToClosedCaptioning
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -368,7 +368,7 @@ namespace MSVidCtlLib
     /// An output device exposing only IsEqualDevice directly; DispId 0x90 matches the slot used by
     /// the input device class.
     /// </summary>
-    [Guid("87EB890D-03AD-4E9D-9866-376E5EC572ED"), DefaultMember("Name"), ClassInterface((short) 0), ComImport, TypeLibType((short) 0x210)]
+    [Guid("87EB890D-03AD-4E9D-9866-376E5EC572ED"), DefaultMember("Name"), ClassInterface(ClassInterfaceType.None), ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FRestricted)]
     public class MSVidOutputClass : IMSVidOutputDevice, MSVidOutput
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x90)]
@@ -415,7 +415,7 @@ namespace MSVidCtlLib
     /// <summary>
     /// The object the event source calls back: it passes each StateChange on to one delegate.
     /// </summary>
-    [ClassInterface((short) 0)]
+    [ClassInterface(ClassInterfaceType.None)]
     internal sealed class IMSVidDeviceEvent_SinkHelper : IMSVidDeviceEvent
     {
         public int m_dwCookie;
