@@ -1,4 +1,4 @@
-// Runs each job of the library once against the stand-in server in stubs/ and prints the results.
+// Calls each coclass of the library once against the stand-in server in stubs/ and prints the results.
 using System;
 using System.Runtime.InteropServices;
 using MSVidCtlLib;

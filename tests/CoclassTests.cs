@@ -4,10 +4,10 @@ using MSVidCtlLib;
 using MSVidCtlServer;
 using Xunit;
 
-/// <summary>Each job of the library, run as a caller runs it, against the stand-in server.</summary>
-public class JobTests
+/// <summary>Each coclass of the library, called as a caller calls it, against the stand-in server.</summary>
+public class CoclassTests
 {
-    public JobTests()
+    public CoclassTests()
     {
         Server.Register();
     }
@@ -16,7 +16,7 @@ public class JobTests
     public void Input_device_views_a_source_it_can_view_and_knows_itself()
     {
         MSVidInputDeviceClass device = new MSVidInputDeviceClass();
-        object source = typeof(JobTests).Assembly.Location;
+        object source = typeof(CoclassTests).Assembly.Location;
         Assert.True(device.IsViewable(ref source));
         device.View(ref source);
         Assert.True(device.IsEqualDevice(device));
