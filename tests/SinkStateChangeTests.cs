@@ -33,8 +33,7 @@ public class SinkStateChangeTests
     [Fact]
     public void State_changes_of_a_run_and_a_stop_arrive_at_the_handler()
     {
-        int status = ((IMSVidGenericSink) sink).Status;
-        List<int> states = new List<int> { status };
+        List<int> states = new List<int> { ((IMSVidGenericSink) sink).Status };
         events.StateChange += (lpd, oldState, newState) =>
         {
             Assert.True(sink.IsEqualDevice(lpd));
